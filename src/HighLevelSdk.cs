@@ -155,6 +155,12 @@ namespace ScanDataHighLevelSdk
         /// </summary>
         protected static SWIGExceptionHelper swigExceptionHelper = new SWIGExceptionHelper ();
 
+        /// <summary>
+        /// The static constructor keeps the type from being marked beforefieldinit, so the helper
+        /// fields of this class register their callbacks before the first native entry point runs.
+        /// </summary>
+        static HighLevelSdkPINVOKE() { }
+
         public class SWIGPendingException {
             /// <summary>
             /// Each thread keeps its own pending exception, so a native error raised on one thread
