@@ -30,6 +30,11 @@ namespace ScanDataHighLevelSdk.Tests
             return XDocument.Load(Path.Combine(szFolder, szFile)).Root;
         }
 
+        RcT GetScanTrafo(uint ulIndex, double[] adTrafo) {
+            return sdk.GetScanTrafo(ulIndex, out adTrafo[0], out adTrafo[1], out adTrafo[2],
+                out adTrafo[3], out adTrafo[4], out adTrafo[5], out adTrafo[6], out adTrafo[7], out adTrafo[8]);
+        }
+
         static string[] Values(XElement element) {
             return element.Attributes().Select(a => a.Value).ToArray();
         }
@@ -79,16 +84,13 @@ namespace ScanDataHighLevelSdk.Tests
             sdk.SetDatabase(WriteDatabase());
             Assert.Equal(RcT.RC_OK, sdk.SetScanTrafo(1, 1, 2, 3, 4, 5, 6, 7, 8, 9));
             double[] adTrafo = new double[9];
-            Assert.Equal(RcT.RC_OK, sdk.GetScanTrafo(1, out adTrafo[0], out adTrafo[1], out adTrafo[2],
-                out adTrafo[3], out adTrafo[4], out adTrafo[5], out adTrafo[6], out adTrafo[7], out adTrafo[8]));
+            Assert.Equal(RcT.RC_OK, GetScanTrafo(1, adTrafo));
             Assert.Equal(new double[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 }, adTrafo);
-            sdk.GetScanTrafo(0, out adTrafo[0], out adTrafo[1], out adTrafo[2],
-                out adTrafo[3], out adTrafo[4], out adTrafo[5], out adTrafo[6], out adTrafo[7], out adTrafo[8]);
+            GetScanTrafo(0, adTrafo);
             Assert.Equal(new double[] { 0, 0, 0, 0, 0, 0, 1, 1, 1 }, adTrafo);
 
             Assert.Equal(RcT.RC_INVALIDPARAM, sdk.SetScanTrafo(3, 1, 2, 3, 4, 5, 6, 7, 8, 9));
-            Assert.Equal(RcT.RC_INVALIDPARAM, sdk.GetScanTrafo(3, out adTrafo[0], out adTrafo[1], out adTrafo[2],
-                out adTrafo[3], out adTrafo[4], out adTrafo[5], out adTrafo[6], out adTrafo[7], out adTrafo[8]));
+            Assert.Equal(RcT.RC_INVALIDPARAM, GetScanTrafo(3, adTrafo));
         }
 
         [Fact]
