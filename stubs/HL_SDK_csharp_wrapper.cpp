@@ -197,7 +197,8 @@ public:
       for (int i = 0; i < 9; ++i) {
         double dValue = station.adTrafo[i];
         if (i < 3) dValue /= linear.dSize;
-        else if (i < 6) dValue = m_aeUnits[UNIT_ANGLE] == UA_Decimal_dd_mm_ss ? ToDdMmSs(dValue / angle.dSize) : dValue / angle.dSize;
+        else if (i < 6) dValue /= angle.dSize;
+        if (i >= 3 && i < 6 && m_aeUnits[UNIT_ANGLE] == UA_Decimal_dd_mm_ss) dValue = ToDdMmSs(dValue);
         Attribute(os, g_aszTrafoNames[i], Number(dValue));
       }
       os << "/>\n  </Station>\n";
