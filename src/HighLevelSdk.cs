@@ -43,14 +43,14 @@ namespace ScanDataHighLevelSdk
                 ExceptionDelegate applicationDelegate,
                 ExceptionDelegate arithmeticDelegate, 
                 ExceptionDelegate divideByZeroDelegate,
-                ExceptionDelegate indexOutOfRange, 
-                ExceptionDelegate invalidCast,
-                ExceptionDelegate invalidOperation,
+                ExceptionDelegate indexOutOfRangeDelegate, 
+                ExceptionDelegate invalidCastDelegate,
+                ExceptionDelegate invalidOperationDelegate,
                 ExceptionDelegate ioDelegate,
                 ExceptionDelegate nullReferenceDelegate,
                 ExceptionDelegate outOfMemoryDelegate, 
                 ExceptionDelegate overflowDelegate, 
-                ExceptionDelegate systemExceptionDelegate);
+                ExceptionDelegate systemDelegate);
 
             [DllImport ("HL_SDK_csharp_wrapperd", EntryPoint="SWIGRegisterExceptionArgumentCallbacks_HighLevelSdk")]
             public static extern void SWIGRegisterExceptionCallbacksArgument_HighLevelSdk(
