@@ -53,7 +53,7 @@ namespace ScanDataHighLevelSdk
                 ExceptionDelegate systemDelegate);
 
             [DllImport ("HL_SDK_csharp_wrapperd", EntryPoint="SWIGRegisterExceptionArgumentCallbacks_HighLevelSdk")]
-            public static extern void SWIGRegisterExceptionCallbacksArgument_HighLevelSdk(
+            public static extern void SWIGRegisterExceptionArgumentCallbacks_HighLevelSdk(
                 ExceptionArgumentDelegate argumentDelegate,
                 ExceptionArgumentDelegate argumentNullDelegate, 
                 ExceptionArgumentDelegate argumentOutOfRangeDelegate);
@@ -141,7 +141,7 @@ namespace ScanDataHighLevelSdk
                     overflowDelegate,
                     systemDelegate);
 
-                SWIGRegisterExceptionCallbacksArgument_HighLevelSdk(
+                SWIGRegisterExceptionArgumentCallbacks_HighLevelSdk(
                     argumentDelegate,
                     argumentNullDelegate,
                     argumentOutOfRangeDelegate);
